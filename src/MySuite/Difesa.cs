@@ -82,8 +82,8 @@ namespace MySuite
                         break;
                 }
             }
-            // Keeps the first seven ';' fields fixed and copies fields 8 to 19 of the source line;
-            // the source must contain at least 19 ';' or indexing runs past the end.
+            // Keeps the first seven ';' fields fixed and copies the nineteen fields after them;
+            // the source must contain at least 26 ';' or indexing runs past the end.
             string inizioLinea = numero + "$$DH" + segno + ";;;;;;;";
             string fineLinea = "";
             int contatore = 0;
@@ -94,6 +94,7 @@ namespace MySuite
                     contatore++;
                 k++;
             }
+            contatore = 0;
             while (contatore < 19)
             {
                 fineLinea += linea[k];
