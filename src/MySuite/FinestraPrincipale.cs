@@ -59,13 +59,18 @@ namespace MySuite
         public void Carica(string percorso)
         {
             Variabili.dati.Clear();
-            using (StreamReader lettore = new StreamReader(percorso, Encoding.Default, true))
+            byte[] contenuto = File.ReadAllBytes(percorso);
+            using (StreamReader lettore = new StreamReader(new MemoryStream(contenuto), Encoding.Default, true))
             {
                 string riga;
                 while ((riga = lettore.ReadLine()) != null)
                     Variabili.dati.Add(riga);
                 codifica = lettore.CurrentEncoding;
             }
+            // Dove Encoding.Default è UTF-8 con BOM (Mono), un file letto senza BOM si riscrive senza.
+            byte[] preambolo = codifica.GetPreamble();
+            if (!contenuto.Take(preambolo.Length).SequenceEqual(preambolo))
+                codifica = new UTF8Encoding(false);
             Array.Clear(Variabili.indSezioni, 0, Variabili.indSezioni.Length);
             int s = 0;
             for (int n = 1; n < Variabili.dati.Count && s < Variabili.indSezioni.Length; n++)

@@ -27,18 +27,35 @@ namespace MySuite.Tests
             Assert.True(finestra.btnElabora.Enabled && finestra.btnSalva.Enabled);
         }
 
-        [Fact]
-        public void SalvaRiscriveLeRigheNellaCodificaLetta()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void SalvaRiscriveLeRigheNellaCodificaLetta(bool bom)
         {
             string originale = Path.GetTempFileName(), salvato = Path.GetTempFileName();
             string testo = File.ReadAllText(Scout.Esempio).Replace("Rossi", "Rossì");
-            File.WriteAllText(originale, testo, new UTF8Encoding(true));
+            File.WriteAllText(originale, testo, new UTF8Encoding(bom));
             FinestraPrincipale finestra = new FinestraPrincipale();
             finestra.Carica(originale);
 
             finestra.Salva(salvato);
 
             Assert.Equal(File.ReadAllBytes(originale), File.ReadAllBytes(salvato));
+        }
+
+        [Fact]
+        public void ElaboraConTuttiIPassiArrivaInFondo()
+        {
+            FinestraPrincipale finestra = Scout.Apri();
+            foreach (var gruppo in finestra.Controls.OfType<System.Windows.Forms.GroupBox>())
+                foreach (var casella in gruppo.Controls.OfType<System.Windows.Forms.CheckBox>())
+                    casella.Checked = true;
+
+            finestra.Elabora();
+
+            Assert.Equal(72, Variabili.dati.Count);
+            Assert.Equal("*p04:01", Scout.Codice(71));
+            Assert.Equal("Errori: 6", finestra.lblErrori.Text);
         }
 
         [Fact]
