@@ -43,7 +43,7 @@ namespace MySuite
         {
             // The block count at position 13 is filled in only while it is empty. The value
             // follows the attack type at position 4: 3 for H, 2 for M, T and U, and '~' again for
-            // O and Q.
+            // the other types.
             if (linea[13] == '~')
             {
                 linea.RemoveAt(13);
@@ -66,6 +66,8 @@ namespace MySuite
                     case 'P':
                     case 'R':
                     case 'S':
+                    default:
+                        linea.Insert(13, '~');
                         break;
                 }
             }

@@ -48,7 +48,7 @@ namespace MySuite
             int tempolineaprec = MyFunction.TrovaTempo(lineaprec, numLinea - 1);
             // Example: previous 100, next 110 gives 108; previous 109, next 110 gives 109, since
             // 108 would fall before the previous line.
-            if (tempolinea != tempolineasuc - 2 && tempolineasuc != 0)
+            if ((tempolinea != tempolineasuc - 2 || tempolinea < tempolineaprec) && tempolineasuc != 0)
             {
                 if (tempolineasuc - 2 > tempolineaprec)
                 {

@@ -389,7 +389,7 @@ namespace MySuite
             int l = 0;
             int contatore = 0;
             bool skip = false;
-            while (!skip)
+            while (!skip && contatore < 5)
             {
                 if (sq[l] != ';')
                 {
@@ -470,18 +470,27 @@ namespace MySuite
                         break;
 
                     case 8:
-                        cognome += gio[i];
-                        i++;
+                        if (gio[i] != ';')
+                        {
+                            cognome += gio[i];
+                            i++;
+                        }
                         break;
 
                     case 9:
-                        nome += gio[i];
-                        i++;
+                        if (gio[i] != ';')
+                        {
+                            nome += gio[i];
+                            i++;
+                        }
                         break;
 
                     case 10:
-                        ruoloGiocatore += gio[i];
-                        i++;
+                        if (gio[i] != ';')
+                        {
+                            ruoloGiocatore += gio[i];
+                            i++;
+                        }
                         break;
 
                     case 11:
@@ -503,6 +512,8 @@ namespace MySuite
                             ruoloPezzo = "C";
                             i++;
                         }
+                        else if (gio[i] != ';')
+                            i++;
                         break;
 
 
@@ -596,7 +607,7 @@ namespace MySuite
                         break;
                     case 'F':
                         // With a known time, 'F' moves only when the 'E' is more than four units
-                        // later; with time 0 it always moves.
+                        // later; with time 0 it moves whenever the 'E' has a time.
                         if (lineasuc[3] == 'E' && (tempolineasuc - tempolinea) > 4)
                         {
                             MyFunction.SostituisciTempo(tempolineasuc - 2, linea);
@@ -630,7 +641,7 @@ namespace MySuite
                         }
                         break;
                     case 'F':
-                        if (lineasuc[3] == 'E')
+                        if (lineasuc[3] == 'E' && tempolineasuc != 0)
                         {
                             MyFunction.SostituisciTempo(tempolineasuc - 2, linea);
                             Variabili.dati[numLinea] = string.Join("", linea.ToArray());

@@ -551,8 +551,7 @@ namespace MySuite
                 if (linea[0] == lineasucc[0])
                 {
                     num = MyFunction.TrovaTempo(linea, numLinea);
-                    // The following line is read but numLinea-1 is passed as its index.
-                    numprec = MyFunction.TrovaTempo(lineasucc, numLinea-1);
+                    numprec = MyFunction.TrovaTempo(lineasucc, numLinea+1);
                     if (num != numprec)
                     {
                         if(numprec!=0)

@@ -27,6 +27,22 @@ namespace MySuite.Tests
             Assert.True(finestra.btnElabora.Enabled && finestra.btnSalva.Enabled);
         }
 
+        [Fact]
+        public void CaricaRigheConCampiVuoti()
+        {
+            string percorso = Path.GetTempFileName();
+            File.WriteAllText(percorso, File.ReadAllText(Scout.Esempio).Replace("Verdi;CAS01;", "Verdi;;").Replace("Gialli;OSP01;", "Gialli;")
+                .Replace("Ferri;Ugo;", "Ferri;;").Replace("MOR-ENZ;;", "MOR-ENZ;X;"));
+            FinestraPrincipale finestra = new FinestraPrincipale();
+
+            finestra.Carica(percorso);
+
+            Assert.Equal("CAS\tVolley Casa\tBianchi\tVerdi", finestra.lblCasa.Text);
+            Assert.Equal("OSP\tVolley Ospiti\tNeri\tGialli", finestra.lblOspiti.Text);
+            Assert.Equal("10\tFerri\t\t\t\t\t\t\t2\t\tFER-UGO\tFalse\tFalse", finestra.lstCasa.Items[4].ToString());
+            Assert.Equal("1\tMoro\tEnzo\t\t\t\t\t\t4\t\tMOR-ENZ\tFalse\tFalse", finestra.lstCasa.Items[5].ToString());
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
@@ -138,6 +154,8 @@ namespace MySuite.Tests
             finestra.chkMyFunctionNormalizza.Checked = true;
             finestra.chkMyFunctionCopiaTempo.Checked = true;
             finestra.chkFineAzioneTempiFineAzione.Checked = true;
+            Variabili.dati[65] = Variabili.dati[65].ToString().Replace(";139;", ";;"); // free ball senza tempo
+            Variabili.dati[66] = Variabili.dati[66].ToString().Replace(";140;", ";;"); // alzata senza tempo
 
             finestra.Elabora();
 
@@ -146,6 +164,7 @@ namespace MySuite.Tests
             Assert.Equal(new[] { "105", "105" }, new[] { Scout.Tempo(40), Scout.Tempo(41) });
             Assert.Equal("112", Scout.Tempo(44)); // attacco a 109, +3
             Assert.Equal(new[] { "125", "133" }, new[] { Scout.Tempo(56), Scout.Tempo(57) }); // battuta = a 125, +8
+            Assert.Equal("", Scout.Tempo(65));
         }
 
         [Fact]
@@ -165,6 +184,18 @@ namespace MySuite.Tests
             Assert.Equal("a14AQ+X5~4~EH~~2", Scout.Codice(39));
             Assert.Equal("a04AQ-X6~24E~~~~", Scout.Codice(48));
             Assert.Equal("Errori: 2", finestra.lblErrori.Text);
+        }
+
+        [Fact]
+        public void ElaboraNumeroPersoneaMuro()
+        {
+            FinestraPrincipale finestra = Scout.Apri();
+            Scout.Scrivi(Scout.Riga("a14AH+X5~46~~~~~"), Scout.Riga("a04AN-X6~24~~~~~"), Scout.Riga("ap01:00"));
+            finestra.chkAttaccoNumeroPersoneaMuro.Checked = true;
+
+            finestra.Elabora();
+
+            Assert.Equal(new[] { "a14AH+X5~46~~3~~", "a04AN-X6~24~~~~~" }, new[] { 32, 33 }.Select(Scout.Codice));
         }
 
         [Fact]
