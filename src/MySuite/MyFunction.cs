@@ -445,10 +445,8 @@ namespace MySuite
             int i = 0;
             int count = 0;
             bool skipper = false;
-            char debug = ' ';
             while (!skipper)
             {
-                debug = gio[i];
                 switch (count)
                 {
                     case 0:
@@ -529,8 +527,7 @@ namespace MySuite
                         skipper = true;
                         break;
                 }
-                debug = gio[i];
-                if (debug == ';')
+                if (gio[i] == ';')
                 {
                     count++;
                     i++;
