@@ -36,7 +36,7 @@ namespace MySuite
             int contatore = 0;
             int finemuro = 0;
             int counter = 0;
-            int out_of_bounds = 0;
+            int indice = 0;
             string fascia = "";
             string numero_giocatore = "";
             bool skip = false;
@@ -51,9 +51,9 @@ namespace MySuite
             }
             while (contatore < finemuro)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
             // A leading zero is dropped, so "05" is compared as "5".
             if (linea[1] == '0')
@@ -70,17 +70,17 @@ namespace MySuite
             skip = false;
             while (contatore < 5 && !skip)
             {
-                while (linea[out_of_bounds] != ';')
+                while (linea[indice] != ';')
                 {
-                    numero_giocatore += linea[out_of_bounds];
-                    out_of_bounds++;
+                    numero_giocatore += linea[indice];
+                    indice++;
                 }
                 counter++;
                 if (numero_giocatore == fascia)
                     skip = true;
                 else
                 {
-                    out_of_bounds++;
+                    indice++;
                     numero_giocatore = "";
                 }
                 contatore++;
@@ -101,7 +101,7 @@ namespace MySuite
         public static string CentraleAVVPrimaLinea(List<char> linea, int numLinea)
         {
 
-            int out_of_bounds = 0;
+            int indice = 0;
             int contatore = 0;
             int finemuro = 0;
 
@@ -119,9 +119,9 @@ namespace MySuite
             }
             while (contatore < finemuro)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
             Rotation = MyFunction.RotazioneAVV(numLinea, linea);
 
@@ -148,15 +148,15 @@ namespace MySuite
 
             while (contatore < copy - 1)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
 
-            while (linea[out_of_bounds] != ';')
+            while (linea[indice] != ';')
             {
-                squadra += linea[out_of_bounds];
-                out_of_bounds++;
+                squadra += linea[indice];
+                indice++;
             }
             if (squadra == "")
             {
@@ -175,15 +175,15 @@ namespace MySuite
         /// </summary>
         public static int Set(List<char> linea, int numLinea)
         {
-            int out_of_bounds = 0;
+            int indice = 0;
             int contatore = 0;
             while (contatore < 8)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
-            return int.Parse(linea[out_of_bounds].ToString());
+            return int.Parse(linea[indice].ToString());
         }
 
         /// <summary>
@@ -217,18 +217,18 @@ namespace MySuite
         {
             string tempoStringa = "";
             int tempo = 0;
-            int out_of_bounds = 0;
+            int indice = 0;
             int contatore = 0;
             while (contatore < 12)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
-            while (linea[out_of_bounds] != ';')
+            while (linea[indice] != ';')
             {
-                tempoStringa += linea[out_of_bounds];
-                out_of_bounds++;
+                tempoStringa += linea[indice];
+                indice++;
             }
 
             if (tempoStringa == "")
@@ -249,27 +249,27 @@ namespace MySuite
         {
             string tempoStrNum = "";
             string newTimeStr = "";
-            int out_of_bounds = 0;
+            int indice = 0;
             int contatore = 0;
 
-            while (linea[out_of_bounds] != ';')
-                out_of_bounds++;
+            while (linea[indice] != ';')
+                indice++;
 
             while (contatore < 11)
             {
 
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
-            if (linea[out_of_bounds] == ';')
-                linea.Insert(out_of_bounds, '1');
-            out_of_bounds += 2;
-            int copy = out_of_bounds;
-            while (linea[out_of_bounds] != ';')
+            if (linea[indice] == ';')
+                linea.Insert(indice, '1');
+            indice += 2;
+            int copy = indice;
+            while (linea[indice] != ';')
             {
-                tempoStrNum += linea[out_of_bounds];
-                out_of_bounds++;
+                tempoStrNum += linea[indice];
+                indice++;
             }
             newTimeStr = newTime.ToString();
             while (linea[copy] != ';')
@@ -292,23 +292,23 @@ namespace MySuite
             string oldTime = "";
             string oldTimeS = "";
             int newtime;
-            int out_of_bounds = 0;
+            int indice = 0;
             int contatore = 0;
-            while (linea[out_of_bounds] != ';')
+            while (linea[indice] != ';')
             {
-                out_of_bounds++;
+                indice++;
             }
             while (contatore < 12)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore++;
-                out_of_bounds++;
+                indice++;
             }
-            int copy = out_of_bounds;
-            while (linea[out_of_bounds] != ';')
+            int copy = indice;
+            while (linea[indice] != ';')
             {
-                oldTime += linea[out_of_bounds];
-                out_of_bounds++;
+                oldTime += linea[indice];
+                indice++;
             }
             newtime = int.Parse(oldTime) + shift;
             oldTimeS = newtime.ToString();
@@ -332,7 +332,7 @@ namespace MySuite
         {
             int rotazione = 0;
             int contatore = 0;
-            int out_of_bounds = 1;
+            int indice = 1;
             if (linea[0] == '*')//on HOME
             {
                 contatore = 9;
@@ -343,19 +343,19 @@ namespace MySuite
             }
             while (contatore > 0)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     contatore--;
-                out_of_bounds++;
+                indice++;
             }
 
-            rotazione = int.Parse(linea[out_of_bounds].ToString());
+            rotazione = int.Parse(linea[indice].ToString());
             return rotazione;
         }
         public static int RotazioneAVV(int numLinea, List<char> linea)
         {
             int rotazione = 0;
             int contatore = 0;
-            int out_of_bounds = 1;
+            int indice = 1;
             int semi_contatore = 0;
 
             if (linea[0] == '*')//on HOME
@@ -368,11 +368,11 @@ namespace MySuite
             }
             while (semi_contatore < contatore)
             {
-                if (linea[out_of_bounds] == ';')
+                if (linea[indice] == ';')
                     semi_contatore++;
-                out_of_bounds++;
+                indice++;
             }
-            rotazione = int.Parse(linea[out_of_bounds].ToString());
+            rotazione = int.Parse(linea[indice].ToString());
             return rotazione;
         }
 
