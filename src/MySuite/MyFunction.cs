@@ -290,7 +290,7 @@ namespace MySuite
         public static void TrovaeModificaTempo(int shift, List<char> linea)
         {
             string oldTime = "";
-            string oldTimeS = "";
+            string newTimeStr = "";
             int newtime;
             int indice = 0;
             int contatore = 0;
@@ -311,12 +311,12 @@ namespace MySuite
                 indice++;
             }
             newtime = int.Parse(oldTime) + shift;
-            oldTimeS = newtime.ToString();
+            newTimeStr = newtime.ToString();
             while (linea[copy] != ';')
             {
                 linea.RemoveAt(copy);
             }
-            foreach (char c in oldTimeS)
+            foreach (char c in newTimeStr)
             {
                 linea.Insert(copy, c);
                 copy++;
