@@ -247,7 +247,6 @@ namespace MySuite
         // Metodo che effettua la sostituzione del tempo con il tempo passato.
         public static void SostituisciTempo(int newTime, List<char> linea)
         {
-            string tempoStrNum = "";
             string newTimeStr = "";
             int indice = 0;
             int contatore = 0;
@@ -266,11 +265,6 @@ namespace MySuite
                 linea.Insert(indice, '1');
             indice += 2;
             int copy = indice;
-            while (linea[indice] != ';')
-            {
-                tempoStrNum += linea[indice];
-                indice++;
-            }
             newTimeStr = newTime.ToString();
             while (linea[copy] != ';')
             {
