@@ -106,8 +106,8 @@ namespace MySuite
             int finemuro = 0;
 
             int Rotation = 0;
-            int copy = 0;
-            string squadra = "";
+            int posizione = 0;
+            string centrale = "";
 
             if (linea[0] == '*')//on HOME
             {
@@ -125,28 +125,28 @@ namespace MySuite
             }
             Rotation = MyFunction.RotazioneAVV(numLinea, linea);
 
-            // Rotations 1/4, 2/5 and 3/6 share a field offset. Any other value leaves copy at 0
-            // and the skip loop does nothing.
+            // Rotations 1/4, 2/5 and 3/6 put the middle at the same front-row position. Any other
+            // value leaves posizione at 0 and the skip loop does nothing.
             switch (Rotation)
             {
                 case 1:
                 case 4:
-                    copy = 3;
+                    posizione = 3;
                     break;
 
                 case 2:
                 case 5:
-                    copy = 4;
+                    posizione = 4;
                     break;
 
                 case 3:
                 case 6:
-                    copy = 2;
+                    posizione = 2;
                     break;
             }
             contatore = 0;
 
-            while (contatore < copy - 1)
+            while (contatore < posizione - 1)
             {
                 if (linea[indice] == ';')
                     contatore++;
@@ -155,18 +155,18 @@ namespace MySuite
 
             while (linea[indice] != ';')
             {
-                squadra += linea[indice];
+                centrale += linea[indice];
                 indice++;
             }
-            if (squadra == "")
+            if (centrale == "")
             {
-                squadra = "$$";
+                centrale = "$$";
             }
-            else if (Convert.ToInt16(squadra) < 10)
+            else if (Convert.ToInt16(centrale) < 10)
             {
-                squadra = '0' + squadra;
+                centrale = '0' + centrale;
             }
-            return squadra;
+            return centrale;
         }
 
 
