@@ -571,13 +571,11 @@ namespace MySuite
             {
                 if (lineaprec[3] == 'R')
                 {
-                    string s1 = MyFunction.CentraleAVVPrimaLinea(linea,numLinea);
-                    s = lineasucc[1] + lineasucc[2].ToString() + lineaprec[5] + s1;
+                    s = lineasucc[1] + lineasucc[2].ToString() + lineaprec[5] + MyFunction.CentraleAVVPrimaLinea(linea, numLinea);
                 }
                 else
                 {
-                    string s2 = MyFunction.CentraleAVVPrimaLinea(linea, numLinea);
-                    s = lineasucc[1] + lineasucc[2].ToString() + "C" + s2;
+                    s = lineasucc[1] + lineasucc[2].ToString() + "C" + MyFunction.CentraleAVVPrimaLinea(linea, numLinea);
                 }
                 while (linea[15]!=';')
                 {
@@ -713,7 +711,7 @@ namespace MySuite
                             // DistribuzioneIniziale. counter grows with no bound, so
                             // CONTATOREFINALE must have enough entries for it.
                             linea.RemoveRange(10, 2);
-                            linea.InsertRange(10, VariabiliGlobali.Variabili.CONTATOREFINALE[counter].ToString());
+                            linea.InsertRange(10, VariabiliGlobali.Variabili.CONTATOREFINALE[counter]);
                         }
                         counter++;
                     }
