@@ -16,18 +16,18 @@ namespace MySuite
                 switch (i)
                 {
 
-                    case 0x08:
-                    case 0x0a:
-                    case 0x0b:
-                    case 0x0d:
-                    case 0x0e:
+                    case 8:
+                    case 10:
+                    case 11:
+                    case 13:
+                    case 14:
                         if(linea[i]!='~')
                         {
                             linea.RemoveAt(i);
                             linea.Insert(i, '~');
                         }
                         break;
-                    case 0x0c://l'attacco parallelo è gestito a parte cone diverter e attacco 
+                    case 12://l'attacco parallelo è gestito a parte cone diverter e attacco 
                         if (linea[i] != 'H')
                         {
                             linea.RemoveAt(i);
