@@ -32,7 +32,7 @@ namespace MySuite
         public static void AggiungiDifesa(int numLinea, List<char> linea)
         {
             string segno = "";
-            string numero = "";
+            string squadra = "";
             if (linea[5] == '!')
             {
                 segno = "!";
@@ -47,11 +47,11 @@ namespace MySuite
             {
                 if (linea[0] == '*')
                 {
-                    numero = "a";
+                    squadra = "a";
                 }
                 else
                 {
-                    numero = "*";
+                    squadra = "*";
                 }
             }
             else
@@ -63,20 +63,20 @@ namespace MySuite
                     case '!':
                         if (linea[0] == '*')
                         {
-                            numero = "a";
+                            squadra = "a";
                         }
                         else
                         {
-                            numero = "*";
+                            squadra = "*";
                         }
                         break;
                     case '-':
-                        numero = linea[0].ToString();
+                        squadra = linea[0].ToString();
                         segno = "-";
                         break;
 
                     case '+':
-                        numero = linea[0].ToString();
+                        squadra = linea[0].ToString();
                         break;
                     default:
                         break;
@@ -84,7 +84,7 @@ namespace MySuite
             }
             // Keeps the first seven ';' fields fixed and copies the nineteen fields after them;
             // the source must contain at least 26 ';' or indexing runs past the end.
-            string inizioLinea = numero + "$$DH" + segno + ";;;;;;;";
+            string inizioLinea = squadra + "$$DH" + segno + ";;;;;;;";
             string fineLinea = "";
             int contatore = 0;
             int k = 0;
