@@ -181,15 +181,15 @@ namespace MySuite
                         i++;
                     }//linea completa ripresa da battute
                 }
-                string setterAlza = "";
+                string segnoAlzata = "";
                 if (linea[7] == 'K') //prendo il setter
-                    setterAlza = "-";
+                    segnoAlzata = "-";
                 else
-                    setterAlza = "#";
+                    segnoAlzata = "#";
                 // A set line is built as team sign plus setter, then E, the attack's type
                 // character from position 4, '-' when position 7 is K and '#' otherwise, then
                 // seven empty fields and the copied tail.
-                string newStringaAlzata = set + "E" + linea[4] + setterAlza + ";;;;;;;" + linCompletaT;
+                string newStringaAlzata = set + "E" + linea[4] + segnoAlzata + ";;;;;;;" + linCompletaT;
                 // Inserting at numLinea moves the attack line down to numLinea + 1, so any index
                 // the caller still holds for it is now off by one.
                 VariabiliGlobali.Variabili.dati.Insert(numLinea, newStringaAlzata); //aggiungo nella riga attacco la stringa alzata
@@ -643,7 +643,7 @@ namespace MySuite
                 // Reads two lines back, so numLinea must be at least 2.
                 List<char> lineaprec = VariabiliGlobali.Variabili.dati[numLinea - 2].ToString().ToList();
                 bool attRipr = false;
-                string strSquadra = "";
+                string strFase = "";
                 if (lineaprec[3] == 'R')
                 {
                     string comparePrec, compareAtt;
@@ -652,13 +652,13 @@ namespace MySuite
                     if (comparePrec == compareAtt)
                     {
                         attRipr = true;
-                        strSquadra = "R";
+                        strFase = "R";
                     }
                 }
                 else
                 {
                     attRipr = true;
-                    strSquadra = "C";
+                    strFase = "C";
                 }
                 int i = 0;
                 if (attRipr == true)
@@ -671,13 +671,13 @@ namespace MySuite
                     switch (i)
                     {
                         case 16:
-                            linea.InsertRange(i, "~~" + strSquadra);
+                            linea.InsertRange(i, "~~" + strFase);
                             break;
                         case 17:
-                            linea.InsertRange(i, "~" + strSquadra);
+                            linea.InsertRange(i, "~" + strFase);
                             break;
                         case 18:
-                            linea.InsertRange(i, strSquadra);
+                            linea.InsertRange(i, strFase);
                             break;
                     }
                     VariabiliGlobali.Variabili.dati[numLinea] = String.Join("", linea.ToArray());
