@@ -195,8 +195,8 @@ namespace MySuite
                 VariabiliGlobali.Variabili.dati.Insert(numLinea, newStringaAlzata); //aggiungo nella riga attacco la stringa alzata
                 List<char> linea1 = VariabiliGlobali.Variabili.dati[numLinea].ToString().ToList();
                 MyFunction.Normalizza(numLinea, linea1); //normalizzo
-                // flag is set only when a line was inserted.
-                VariabiliGlobali.Variabili.flag = true;
+                // rigaAggiunta is set only when a line was inserted.
+                VariabiliGlobali.Variabili.rigaAggiunta = true;
             }
         }
         /// <summary>

@@ -106,8 +106,8 @@ namespace MySuite
             Variabili.dati.Insert((numLinea + 1), output);
             List<char> nextline = Variabili.dati[numLinea + 1].ToString().ToList<char>();
             MyFunction.Normalizza(numLinea + 1, nextline);
-            // Variabili.flag is only set here, after a line has been inserted.
-            Variabili.flag = true;
+            // Variabili.rigaAggiunta is only set here, after a line has been inserted.
+            Variabili.rigaAggiunta = true;
         }
 
         /// <summary>

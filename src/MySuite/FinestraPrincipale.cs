@@ -137,7 +137,7 @@ namespace MySuite
             Variabili.ace = false;
             Variabili.T_Tecnico = false;
             Variabili.Segnato = false;
-            Variabili.flag = false;
+            Variabili.rigaAggiunta = false;
             Variabili.set = 0;
             for (int i = Sezione("[3SCOUT]") + 1; i < Variabili.dati.Count - 1; i++)
             {
@@ -261,9 +261,9 @@ namespace MySuite
             if (chkAttaccoAggiungiAlzate.Checked)
             {
                 Attacco.AggiungiAlzate(i, Riga(i), Riga(i - 1));
-                if (Variabili.flag)
+                if (Variabili.rigaAggiunta)
                 {
-                    Variabili.flag = false;
+                    Variabili.rigaAggiunta = false;
                     i++;
                 }
             }
@@ -312,7 +312,7 @@ namespace MySuite
         private static void AggiungiDifesa(int i, List<char> linea)
         {
             Difesa.AggiungiDifesa(i, linea);
-            Variabili.flag = false;
+            Variabili.rigaAggiunta = false;
         }
 
         private void ElaboraDifesa(int i)

@@ -15,7 +15,7 @@ namespace VariabiliGlobali
         public static string[] CONTATOREFINALE = new string[] { "2A", "2B", "2C", "2D", "3A", "3B", "3C", "3D", "4A", "4B", "4C", "4D", "5A", "5B", "5C", "5D", "6A", "6B", "6C", "6D" };
         public static string h_setter = "";
         public static string a_setter = "";
-        public static bool flag = false;
+        public static bool rigaAggiunta = false;
         public static bool flag2 = false;
         public static bool ace = false;
         public static bool cambio_pall = false;
